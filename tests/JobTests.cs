@@ -48,10 +48,10 @@ public class JobTests
     [Fact]
     public void SliderSetsTextSize()
     {
-        game.Size(14.7f);
-        Assert.All(game.Texts, text => Assert.Equal(14, text.fontSize));
-        Assert.All(game.Labels, label => Assert.Equal(14.7f.ToString(), label.text));
-        Assert.Equal(new[] { 14, 14 }, new[] { ScalerScript._sliderValue, ScalerScriptNew._sliderValue });
+        game.Size(20.5f);
+        Assert.All(game.Texts, text => Assert.Equal(20, text.fontSize));
+        Assert.All(game.Labels, label => Assert.Equal(20.5f.ToString(), label.text));
+        Assert.Equal(new[] { 20, 20 }, new[] { ScalerScript._sliderValue, ScalerScriptNew._sliderValue });
     }
 
     [Fact]
