@@ -39,11 +39,11 @@ for (string line; (line = Console.ReadLine()) != null;)
 public class Game
 {
     static readonly string[] Names = { "Duck", "Tape", "Duct tape", "Hand", "Scissors", "Key", "Nails" };
-    public Item Item = new Item { _bools = new bool[7], ItemImage = Names.Select(name => new Sprite { name = name }).ToArray() };
+    public Item Item = new Item { _bools = new bool[Names.Length], ItemImage = Names.Select(name => new Sprite { name = name }).ToArray() };
     public ManageScene Buttons = new ManageScene();
     public GameObject Panel = new GameObject("Panel");
     public ThemeShallBeOn Theme = new GameObject("Theme").AddComponent<ThemeShallBeOn>();
-    public SetSprite[] Pickups = new SetSprite[7];
+    public SetSprite[] Pickups = new SetSprite[Names.Length];
     public Text[] Labels = new Text[2], Texts = new Text[2];
     public Craft Craft;
     public ItemDisplayManager Inventory;
@@ -58,7 +58,7 @@ public class Game
     public void Room()
     {
         var room = new GameObject("Room");
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < Names.Length; i++)
         {
             (Pickups[i] = room.AddComponent<SetSprite>())._Item = Item;
             Pickups[i].SpriteToSpawn = i;
