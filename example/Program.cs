@@ -1,4 +1,4 @@
-// The Unity host's part on the stand-in in stubs/: builds each loaded scene's room, makes the UI's call for each line, runs a frame.
+// The Unity host's part: builds each loaded scene's room, makes the UI's call for each line, runs a frame.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -42,7 +42,6 @@ public class Game
     public Item Item = new Item { _bools = new bool[Names.Length], ItemImage = Names.Select(name => new Sprite { name = name }).ToArray() };
     public ManageScene Buttons = new ManageScene();
     public GameObject Panel = new GameObject("Panel");
-    public ThemeShallBeOn Theme = new GameObject("Theme").AddComponent<ThemeShallBeOn>();
     public SetSprite[] Pickups = new SetSprite[Names.Length];
     public Text[] Labels = new Text[2], Texts = new Text[2];
     public Craft Craft;
@@ -58,6 +57,7 @@ public class Game
     public void Room()
     {
         var room = new GameObject("Room");
+        new GameObject("Theme").AddComponent<ThemeShallBeOn>();
         for (int i = 0; i < Names.Length; i++)
         {
             (Pickups[i] = room.AddComponent<SetSprite>())._Item = Item;

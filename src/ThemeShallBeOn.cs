@@ -3,10 +3,11 @@ using UnityEngine;
 public class ThemeShallBeOn : MonoBehaviour
 {
    /// <summary>
-   /// Survives scene loads; reloading the scene it starts in adds a second instance.
+   /// Survives scene loads; a second instance destroys itself.
    /// </summary>
    private void Awake()
             {
+                if (FindObjectsOfType<ThemeShallBeOn>().Length > 1) { Destroy(gameObject); return; }
                 DontDestroyOnLoad(this.gameObject);
             }
 }

@@ -82,8 +82,10 @@ public class JobTests
     {
         PlayerLoop.RunFrame();
         Assert.False(game.Panel.activeSelf);
+        SceneManager.LoadScene("1Room");
+        game.Room();
         game.Buttons.ChangeScene("2Hall");
         Assert.Contains(game.Panel, Object.FindObjectsOfType<DontDestroyToggle>(true).Select(c => c.gameObject));
-        Assert.Contains(game.Theme, Object.FindObjectsOfType<ThemeShallBeOn>());
+        Assert.Single(Object.FindObjectsOfType<ThemeShallBeOn>());
     }
 }

@@ -11,6 +11,7 @@ namespace UnityEngine
         public string name;
         internal static List<GameObject> live = new List<GameObject>();
 
+        public static void Destroy(GameObject target) => live.Remove(target);
         public static void DontDestroyOnLoad(Object target) => ((GameObject)target).kept = true;
 
         public static T[] FindObjectsOfType<T>(bool includeInactive = false) =>
