@@ -15,7 +15,7 @@ public class SliderValue : ScriptableObject
     void update()
     {
       // Reads ScalerScript's static value, not the one in ScalerScriptNew.
-      FontSize = global::ScalerScript._sliderValue;
+      FontSize = ScalerScript._sliderValue;
     }
 
 }
