@@ -8,7 +8,7 @@ public class ItemDisplayManager : MonoBehaviour
 
     public GameObject[] Button;
 
-    public UnityEngine.UI.Image[] _Images;
+    public Image[] _Images;
 
 
     private void Start()
